@@ -55,8 +55,6 @@ namespace SimpleUse
         {
             if (this.DesignMode) return;
 
-            // Any exception ends this step with no message, and folders after the one that failed
-            // are not copied.
             try
             {
                 string appdir = string.Empty;
@@ -96,8 +94,9 @@ namespace SimpleUse
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.statusStrip1.Items.Add(ex.Message);
             }
         }
     }

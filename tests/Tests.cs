@@ -7,7 +7,6 @@ using Xunit;
 
 namespace SimpleUse.Tests
 {
-    // HOME (test.runsettings) is Home, emptied before each test.
     public class Tests
     {
         const string Home = "/tmp/simpleuse-tests";
@@ -18,6 +17,7 @@ namespace SimpleUse.Tests
             public string Error => errorProvider1.GetError(textBox1);
             public void Punch(string id) { textBox1.Text = id; btnDataPunch.PerformClick(); }
             public void Exit() { btnExit.PerformClick(); }
+            public ToolStripItemCollection Status => statusStrip1.Items;
         }
 
         public Tests()
@@ -84,13 +84,16 @@ namespace SimpleUse.Tests
             new Window().Dispose();
             Assert.False(File.Exists(Home + "/csvData/placeholder"));
             Assert.True(File.Exists(Home + "/SQLite/placeholder"));
+            Directory.Delete(Home + "/OTF", true);
+            File.Create(Home + "/OTF").Close();
+            Assert.Single(new Window().Status);
         }
 
         [Fact]
         public void WriteIniStringReplacesAndAdds()
         {
             var ini = new IniFileHandler();
-            ini.SetIniFile(Path.GetTempPath() + Path.GetRandomFileName() + "/t.ini");
+            ini.SetIniFile(Path.GetTempFileName());
             ini.WriteIniString("A", "k", "1");
             File.AppendAllText(ini.iniFileName, "; note\n[B]\nx=2\n");
             ini.WriteIniString("A", "k", "9");

@@ -29,7 +29,6 @@ namespace SysKobo.Stdlib
             {
                 lines[at] = key + "=" + value;
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(this.iniFileName));
             File.WriteAllLines(this.iniFileName, lines);
         }
     }
